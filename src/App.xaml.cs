@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace unzipexe
+{
+    public partial class App : Application
+    {
+    }
+}
