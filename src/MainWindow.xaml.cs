@@ -39,8 +39,7 @@ namespace unzipexe
             {
                 string exePath = string.Empty;
                 getPathLocation(ref exePath);
-                String sOuvFPath = exePath;
-                DirectoryInfo dirinfo = new DirectoryInfo(sOuvFPath);
+                DirectoryInfo dirinfo = new DirectoryInfo(exePath);
                 // A three-letter extension pattern also matches longer extensions that start with
                 // "zip", such as ".zipx".
                 foreach (FileInfo fi in dirinfo.GetFiles("*.zip"))
