@@ -66,14 +66,13 @@ namespace unzipexe
 
                 // Opening the .zip path as a shell namespace lets its entries be read as folder
                 // items.
-                Shell32.Folder destinationFolder = objShell.NameSpace(fi.FullName);
+                Shell32.Folder archiveFolder = objShell.NameSpace(fi.FullName);
 
-                Shell32.Folder sourceFile = objShell.NameSpace(exePath);
+                Shell32.Folder destinationFolder = objShell.NameSpace(exePath);
 
-                // Flag 4 hides the shell's progress dialog. The items of the archive (held in
-                // destinationFolder) are copied into the program's folder (held in sourceFile),
-                // despite the variable names.
-                sourceFile.CopyHere(destinationFolder.Items(), 4);
+                // Flag 4 hides the shell's progress dialog. The items of the archive are copied
+                // into the program's folder.
+                destinationFolder.CopyHere(archiveFolder.Items(), 4);
                 fi.Delete();
             }
             catch(Exception exError)
